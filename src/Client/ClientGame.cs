@@ -9,7 +9,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using BaseXNAProject.Constants;
-using BaseXNAProject.Messages;
 using BaseXNAProject.Client.UIComponents;
 using BaseXNAProject.Client.UIComponents.Input;
 

@@ -11,8 +11,6 @@ using BaseXNAProject;
 using BaseXNAProject.Client.UIComponents.Input;
 using BaseXNAProject.Client.UIComponents.UIPieces;
 
-using BaseXNAProject.Client.Fighters;
-using BaseXNAProject.Client.Fighters.FighterComponents;
 namespace BaseXNAProject.Client.UIComponents
 {
     /// <summary>

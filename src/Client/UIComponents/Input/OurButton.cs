@@ -3,7 +3,7 @@ namespace BaseXNAProject.Client.UIComponents.Input
   /// <summary>
   /// Describes button names available to be pressed on the gamepad
   /// </summary>
-  public enum ControllerButtons
+  public enum OurButton
   {
     /// <summary>
     /// The -1 sentinel makes DPadUp 0, and _END_BUTTON_TYPES_ equals the number of buttons, so the
@@ -17,10 +17,10 @@ namespace BaseXNAProject.Client.UIComponents.Input
     DPadRight,
     Start,
     Back,
-    LeftStick,
-    RightStick,
-    LeftShoulder,
-    RightShoulder,
+    LeftThumb,
+    RightThumb,
+    LeftBumper,
+    RightBumper,
     BigButton,
     A,
     B,
@@ -28,14 +28,14 @@ namespace BaseXNAProject.Client.UIComponents.Input
     Y,
     LeftTrigger,
     RightTrigger,
-    RightThumbstickUp,
-    RightThumbstickDown,
-    RightThumbstickLeft,
-    RightThumbstickRight,
-    LeftThumbstickUp,
-    LeftThumbstickDown,
-    LeftThumbstickLeft,
-    LeftThumbstickRight,
+    RightThumbStickUp,
+    RightThumbStickDown,
+    RightThumbStickLeft,
+    RightThumbStickRight,
+    LeftThumbStickUp,
+    LeftThumbStickDown,
+    LeftThumbStickLeft,
+    LeftThumbStickRight,
 
     _END_BUTTON_TYPES_
   };
