@@ -39,7 +39,7 @@ namespace BaseXNAProject.Client
         private MainMenu menu;
         private StoryScreen story;
         private StartScreen start;
-        private CreditPage creditPage;
+        private HighScorePage creditPage;
         public static bool IsTrialMode = false;
         public static Song song;
         private TutorialPage tutorial;
@@ -69,7 +69,7 @@ namespace BaseXNAProject.Client
             gameScreen = new GameScreen(this.gameComponents, 0, 0);
             menu = new MainMenu(this.gameComponents, 0, 0);
             gameOverScreen = new GameOverScreen(gameComponents, 0, 0);
-            creditPage = new CreditPage(gameComponents, 0, 0);
+            creditPage = new HighScorePage(gameComponents, 0, 0);
             start = new StartScreen(this.gameComponents, 0, 0);
             story = new StoryScreen(this.gameComponents, 0, 0);
             tutorial = new TutorialPage(this.gameComponents, 0, 0);

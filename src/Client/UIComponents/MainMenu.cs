@@ -89,10 +89,8 @@ namespace BaseXNAProject.Client.UIComponents
             switch (i)
             {
                 case 0:
-                    // The game screen is shown and reset before the menu hides, so play starts in
-                    // a fresh state.
-                    GameComponents[UIConstants.ComponentName.MainGameScreen].Show();
-					((GameScreen)GameComponents[UIConstants.ComponentName.MainGameScreen]).Initialize();
+                    // The intro slideshow comes first; it starts a fresh game when it ends.
+                    GameComponents[UIConstants.ComponentName.StoryScreen].Show();
                     Hide();
                     break;
                 case 1:

@@ -147,7 +147,9 @@ namespace BaseXNAProject.Client.UIComponents
         public void StartGame()
         {
             // The game screen is shown before Initialize. This component then hides itself, so it
-            // receives no further input.
+            // receives no further input. The timer is left past its end, so the slideshow plays
+            // once and any later Show passes straight to the game.
+            screenShowTimer = (numScreens - 1) * 5000 + 2501;
             GameComponents[UIConstants.ComponentName.MainGameScreen].Show();
             ((GameScreen)GameComponents[UIConstants.ComponentName.MainGameScreen]).Initialize();
             Hide();
