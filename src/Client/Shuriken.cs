@@ -56,7 +56,7 @@ namespace BaseXNAProject.Client
                 }
                 else if (yLoc < hero.yLoc + hero.height)
                 {
-                    return ((xLoc - hero.xLoc) * (xLoc - hero.xLoc) + (xLoc - hero.xLoc) * (xLoc - hero.xLoc)) <= 15 * 15;
+                    return ((xLoc - hero.xLoc) * (xLoc - hero.xLoc)) <= 15 * 15;
                 }
                 else //below the bottom then check if we hit below the hero.
                 {
@@ -67,7 +67,7 @@ namespace BaseXNAProject.Client
             {
                 if (yLoc < hero.yLoc) //We check if the shuriken is above the hero.
                 {
-                    return ((yLoc - hero.yLoc) * (yLoc - hero.yLoc) + (yLoc - hero.yLoc) * (yLoc - hero.yLoc)) <= 15 * 15;
+                    return ((yLoc - hero.yLoc) * (yLoc - hero.yLoc)) <= 15 * 15;
                 }
                 else if (yLoc < hero.yLoc + hero.height) //we check if the shuriken height is between the top and bottom of the hero.
                 {
@@ -76,7 +76,7 @@ namespace BaseXNAProject.Client
                 }
                 else //if not then it is below the hero.
                 {
-                    return ((yLoc - (hero.yLoc + hero.height)) * (yLoc - (hero.yLoc + hero.height)) + (yLoc - (hero.yLoc + hero.height)) * (yLoc - (hero.yLoc + hero.height))) <= 15 * 15;
+                    return ((yLoc - (hero.yLoc + hero.height)) * (yLoc - (hero.yLoc + hero.height))) <= 15 * 15;
                 }
             }
             else //assume its a hit on the right side.
@@ -87,7 +87,7 @@ namespace BaseXNAProject.Client
                 }
                 else if (yLoc < hero.yLoc + hero.height)
                 {
-                    return ((xLoc - (hero.xLoc + hero.width)) * (xLoc - (hero.xLoc + hero.width)) + (xLoc - (hero.xLoc + hero.width)) * (xLoc - (hero.xLoc + hero.width))) <= 15 * 15;
+                    return ((xLoc - (hero.xLoc + hero.width)) * (xLoc - (hero.xLoc + hero.width))) <= 15 * 15;
                 }
                 else
                 {
