@@ -126,7 +126,7 @@ namespace BaseXNAProject.Client
             Vector2 normalized = new Vector2(xMovement, yMovement);
             // Normalize on a zero vector yields NaN, so each arrow needs a nonzero movement.
             normalized.Normalize();
-            Vector2 pLeft = new Vector2(xLoc - normalized.X * width / 2, yLoc + normalized.Y * width / 2);
+            Vector2 pLeft = new Vector2(xLoc - normalized.X * width / 2, yLoc - normalized.Y * width / 2);
             Vector2 pRight = new Vector2(xLoc + normalized.X * width / 2, yLoc + normalized.Y * width / 2);
             return Intersects(p, enemy) || Intersects(pLeft, enemy) || Intersects(pRight, enemy);
         }
@@ -150,7 +150,7 @@ namespace BaseXNAProject.Client
 
             Vector2 normalized = new Vector2(xMovement, yMovement);
             normalized.Normalize();
-            Vector2 pLeft = new Vector2(xLoc - normalized.X * width / 2, yLoc + normalized.Y * width / 2);
+            Vector2 pLeft = new Vector2(xLoc - normalized.X * width / 2, yLoc - normalized.Y * width / 2);
             Vector2 pRight = new Vector2(xLoc + normalized.X * width / 2, yLoc + normalized.Y * width / 2);
             return Intersects(p, hero) || Intersects(pLeft, hero) || Intersects(pRight, hero);
         }
@@ -170,7 +170,7 @@ namespace BaseXNAProject.Client
 
             Vector2 normalized = new Vector2(xMovement, yMovement);
             normalized.Normalize();
-            Vector2 pLeft = new Vector2(xLoc - normalized.X * width / 2, yLoc + normalized.Y * width / 2);
+            Vector2 pLeft = new Vector2(xLoc - normalized.X * width / 2, yLoc - normalized.Y * width / 2);
             Vector2 pRight = new Vector2(xLoc + normalized.X * width / 2, yLoc + normalized.Y * width / 2);
             return Intersects(p, target) || Intersects(pLeft, target) || Intersects(pRight, target);
         }

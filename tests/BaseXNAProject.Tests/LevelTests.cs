@@ -159,6 +159,11 @@ namespace BaseXNAProject.Tests
                 Assert.Equal(hit == 1 ? 1 : 10, Screens.Get<int>(game, "powerupBar"));
                 Screens.Set(game, "powerupBar", 10);
             }
+            // Aimed down and right, only the rear point is inside the bench, moved to 596..683.
+            game.targets.Add(new Target(600, TargetType.bench) { yLoc = 300 });
+            game.arrows.Add(new Arrow(0, 0, 10, 10, false) { xLoc = 690, yLoc = 395 });
+            screens.Frame();
+            Assert.Empty(game.targets);
         }
 
         [Fact]
@@ -186,6 +191,11 @@ namespace BaseXNAProject.Tests
             game.enemyArrows.Add(new Spear(0, 0, 1, 0, false) { xLoc = 50, yLoc = 230 });
             screens.Frame();
             Assert.Equal(1, hero.hp);
+            // Aimed down and right past the hero's bottom-right corner, the rear point is inside.
+            game.enemyArrows.Add(new Arrow(0, 0, 1, 1, false) { xLoc = 99, yLoc = 286 });
+            screens.Frame();
+            Assert.Equal(0, hero.hp);
+            hero.hp = 1;
             game.healthPickups.Add(new HealthPickup { xLoc = 34, yLoc = 200 });
             screens.Frame();
             Assert.Equal(5, hero.hp);

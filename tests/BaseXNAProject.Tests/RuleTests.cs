@@ -105,6 +105,8 @@ namespace BaseXNAProject.Tests
             Assert.True(arrow.Intersects(enemy));
             arrow.xLoc = 70;
             Assert.False(arrow.Intersects(enemy));
+            // Aimed down and right, only the rear point, 17.7 px back up the shaft, is inside.
+            Assert.True(new Arrow(0, 0, 1, 1, false) { xLoc = 160, yLoc = 160 }.Intersects(enemy));
         }
 
         [Fact]
