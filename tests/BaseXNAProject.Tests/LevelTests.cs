@@ -2,6 +2,7 @@ using BaseXNAProject.Client;
 using BaseXNAProject.Client.Enemies;
 using BaseXNAProject.Client.UIComponents;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -140,6 +141,12 @@ namespace BaseXNAProject.Tests
             Assert.DoesNotContain(inReach, blast.Game.Enemies);
             Assert.Contains(outOfReach, blast.Game.Enemies);
             Assert.Equal(2, Screens.Get<int>(blast.Game, "score"));
+
+            // A blast's picture is drawn for 200 ms: a frame that brings it to 200 ends it.
+            blast.Game.explosions.Add(new Explosion(600, 300, true));
+            blast.Frame(180);
+            blast.Frame(20);
+            blast.Game.Draw(new SpriteBatch(fixture.Game.GraphicsDevice));
         }
 
         [Fact]
@@ -204,6 +211,17 @@ namespace BaseXNAProject.Tests
             screens.Frame();
             Assert.Equal(4, hero.hp);
             Assert.Empty(game.shurikens);
+
+            // Each game has its first assassin once its own timer passes 20000 ms, and
+            // Initialize starts the next game, as Replay does.
+            for (int round = 0; round < 2; round++)
+            {
+                Screens.Set(game, "enemySpawnTimer", 100000);
+                Screens.Set(game, "timer", 20000);
+                screens.Frame();
+                Assert.Contains(game.Enemies, enemy => enemy.type == EnemyType.assassin);
+                game.Initialize();
+            }
         }
     }
 }

@@ -183,6 +183,7 @@ namespace BaseXNAProject.Client.UIComponents
             passThroughPower = 0;
             spreadShotPower = 0;
             timer = 0;
+            assassinSpawn = 0;
             cooldown = 501;
 
             hero = new Hero(30, 200);
@@ -271,13 +272,14 @@ namespace BaseXNAProject.Client.UIComponents
             Vector2 heroVector = new Vector2(hero.xLoc + hero.width / 2, hero.yLoc + hero.height / 2);
             mouseDirection = new Vector2(MouseX - heroVector.X, heroVector.Y - MouseY);
 
-            // If the cursor sits exactly on the hero's centre, the vector is zero and Normalize
-            // produces NaN components.
-            mouseDirection.Normalize();
+            // If the cursor sits exactly on the hero's centre, the vector is zero, which Normalize
+            // would turn into NaN components, so it stays zero and no arrow is fired along it.
+            if (mouseDirection != Vector2.Zero)
+                mouseDirection.Normalize();
 
             // Holding the left button keeps firing, with the rate limited only by the cooldown
             // inside ShootArrow.
-            if(currentState.LeftButton == ButtonState.Pressed)
+            if(currentState.LeftButton == ButtonState.Pressed && mouseDirection != Vector2.Zero)
             {
                 ShootArrow(mouseDirection);
             }
@@ -541,7 +543,7 @@ namespace BaseXNAProject.Client.UIComponents
                 if (explosions[i].IsGrenade)
                 {
                     // The frame index is lifeTime/40. Update removes an explosion once lifeTime
-                    // exceeds 200, which keeps the index in 0..5, and grenadeExplosions holds 5
+                    // reaches 200, which keeps the index in 0..4, and grenadeExplosions holds 5
                     // frames.
                     int index = explosions[i].lifeTime/40;
                     spriteBatch.Draw(grenadeExplosions[index], new Rectangle(explosions[i].xLoc, explosions[i].yLoc, 300, 300), new Rectangle(0, 0, 150, 150), Color.White);
@@ -1020,8 +1022,12 @@ namespace BaseXNAProject.Client.UIComponents
             // All per-frame timers are measured in milliseconds truncated to int, so a 16.67 ms
             // frame adds 16.
             cooldown += (int)gameTime.ElapsedGameTime.TotalMilliseconds;
-            passThroughPower -= (int)gameTime.ElapsedGameTime.TotalMilliseconds;
-            spreadShotPower -= (int)gameTime.ElapsedGameTime.TotalMilliseconds;
+            // The powers the player paid for only run down while the level is not paused.
+            if (!pause)
+            {
+                passThroughPower -= (int)gameTime.ElapsedGameTime.TotalMilliseconds;
+                spreadShotPower -= (int)gameTime.ElapsedGameTime.TotalMilliseconds;
+            }
             heartbeattimer -= (int)gameTime.ElapsedGameTime.TotalMilliseconds;
             targetSpawnTimer -= (int)gameTime.ElapsedGameTime.TotalMilliseconds;
             enemySpawnTimer -= (int)gameTime.ElapsedGameTime.TotalMilliseconds;
@@ -1138,11 +1144,18 @@ namespace BaseXNAProject.Client.UIComponents
                     // turns per second.
                     shurikens[i].rotation += Math.PI * gameTime.ElapsedGameTime.TotalMilliseconds / 100.0;
 
-                    // A shuriken that hits deals 1 damage and is consumed. Shurikens that miss are
-                    // never culled by bounds in this loop.
+                    // A shuriken that hits deals 1 damage and is consumed. One that misses is
+                    // culled once it is a sprite's width outside the window and still moving away,
+                    // since it flies straight and can never come back.
                     if (shurikens[i].Intersects(hero))
                     {
                         DamageCharacter(1);
+                        shurikens.RemoveAt(i);
+                        i--;
+                    }
+                    else if ((shurikens[i].xLoc < -shurikens[i].width && shurikens[i].xMovement < 0) || (shurikens[i].xLoc > UIConstants.WindowWidth + shurikens[i].width && shurikens[i].xMovement > 0) ||
+                        (shurikens[i].yLoc < -shurikens[i].width && shurikens[i].yMovement < 0) || (shurikens[i].yLoc > UIConstants.WindowHeight + shurikens[i].width && shurikens[i].yMovement > 0))
+                    {
                         shurikens.RemoveAt(i);
                         i--;
                     }
@@ -1306,10 +1319,10 @@ namespace BaseXNAProject.Client.UIComponents
                     explosions[i].xLoc -= (int)scrollSpeed;
                     explosions[i].lifeTime += (int)gameTime.ElapsedGameTime.TotalMilliseconds;
                     // Normal explosions switch from explosion1 to explosion2 at 100 ms, and all
-                    // explosions are removed after 200 ms. Draw indexes grenadeExplosions by
+                    // explosions are removed at 200 ms. Draw indexes grenadeExplosions by
                     // lifeTime/40, so 200/40 = 5 would overrun the five frames; the check here
-                    // uses > 200, which removes an explosion before that index is drawn.
-                    if(explosions[i].lifeTime > 200)
+                    // uses >= 200, which removes an explosion before that index is drawn.
+                    if(explosions[i].lifeTime >= 200)
                     {
                         explosions.RemoveAt(i);
                         i--;
