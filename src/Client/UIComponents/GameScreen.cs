@@ -473,11 +473,11 @@ namespace BaseXNAProject.Client.UIComponents
 
             // Pause triggers on button release, which keeps the same press from also reaching the
             // pause screen.
-            if (controllers[activeController].ButtonStates[4].State == LocalInputState.OnUp)
+            if (controllers[activeController].ButtonStates[(int)OurButton.Start].State == LocalInputState.OnUp)
             {
                 Pause();
             }
-            if (controllers[activeController].ButtonStates[8].State == LocalInputState.OnDown)
+            if (controllers[activeController].ButtonStates[(int)OurButton.LeftBumper].State == LocalInputState.OnDown)
             {
                 if(powerupBar >= GameConstants.PassThroughCost)
                 {
@@ -485,7 +485,7 @@ namespace BaseXNAProject.Client.UIComponents
                     passThroughPower = GameConstants.PassThroughActiveTime;
                 }
             }
-            if (controllers[activeController].ButtonStates[9].State == LocalInputState.OnDown)
+            if (controllers[activeController].ButtonStates[(int)OurButton.RightBumper].State == LocalInputState.OnDown)
             {
                 if(powerupBar >= GameConstants.SpreadShotCost)
                 {

@@ -132,12 +132,12 @@ namespace BaseXNAProject.Client.UIComponents
         public override bool HandleControllers(OurControllerState[] controllers, GameTime gameTime)
         {
             int i = ClientGame.ActiveController;
-            // Button indices 11 and 4 both start the game, on button release.
-            if (controllers[i].ButtonStates[11].State == LocalInputState.OnUp)
+            // A and Start both start the game, on button release.
+            if (controllers[i].ButtonStates[(int)OurButton.A].State == LocalInputState.OnUp)
             {
                 StartGame();
             }
-            if (controllers[i].ButtonStates[4].State == LocalInputState.OnUp)
+            if (controllers[i].ButtonStates[(int)OurButton.Start].State == LocalInputState.OnUp)
             {
                 StartGame();
             }

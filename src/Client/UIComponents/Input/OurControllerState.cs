@@ -26,8 +26,8 @@ namespace BaseXNAProject.Client.UIComponents.Input
             RightThumbStick = new Vector2(0, 0);
             LeftTrigger = 0;
             RightTrigger = 0;
-            // 25 slots, one per OurButton value; the enum must not exceed this count.
-            ButtonStates = new OurButtonState[25];
+            // One slot per OurButton value.
+            ButtonStates = new OurButtonState[(int)OurButton._END_BUTTON_TYPES_];
             for (int i = 0; i < ButtonStates.Length; i++)
             {
                 ButtonStates[i] = new OurButtonState();

@@ -170,8 +170,8 @@ namespace BaseXNAProject.Client.UIComponents.UIPieces
     public override bool HandleControllers(Input.OurControllerState[] controllers, GameTime gameTime)
     {
       int controller = ClientGame.ActiveController;
-      // Buttons 11 and 4 confirm the choice on release (OnUp), not on press.
-      if (controllers[controller].ButtonStates[11].State == LocalInputState.OnUp || controllers[controller].ButtonStates[4].State == LocalInputState.OnUp)
+      // A and Start confirm the choice on release (OnUp), not on press.
+      if (controllers[controller].ButtonStates[(int)OurButton.A].State == LocalInputState.OnUp || controllers[controller].ButtonStates[(int)OurButton.Start].State == LocalInputState.OnUp)
       {
         selection = currentlySelected;
       }
