@@ -67,8 +67,7 @@ namespace BaseXNAProject.Client
             }
             else
             {
-                float tempI = (float)Math.Atan(yMovement / -xMovement);
-                angle = tempI + GameConstants.ArrowOffsetRadian;
+                angle = (float)Math.Atan(yMovement / -xMovement) + GameConstants.ArrowOffsetRadian;
                 this.xLoc = xLoc - (int)(Math.Cos(angle) * GameConstants.ArrowOffsetDistance);
                 this.yLoc = yLoc + (int)(Math.Sin(angle) * GameConstants.ArrowOffsetDistance);
             }

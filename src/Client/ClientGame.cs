@@ -191,7 +191,6 @@ namespace BaseXNAProject.Client
 
                 }
 
-                KeyboardState a = Keyboard.GetState();
                 MouseState m = Mouse.GetState();
                 // The mouse is only used while strictly inside the window; a coordinate of 0 on
                 // either axis is ignored.

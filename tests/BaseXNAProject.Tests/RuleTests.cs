@@ -41,15 +41,16 @@ namespace BaseXNAProject.Tests
             keyboard.KeyStates[(int)Keys.A].State = LocalInputState.OnUp;
             keyboard.KeyStates[(int)Keys.B].State = LocalInputState.Down;
             keyboard.KeyStates[(int)Keys.C].State = LocalInputState.OnDown;
-            KeysOfInterest keys = keyboard.GetKeysOfInterest();
+            keyboard.GetKeysOfInterest();
             Assert.Equal(new[] { Keys.A }, keyboard.KeysOnUp);
             Assert.Equal(new[] { Keys.B }, keyboard.KeysDown);
             Assert.Equal(new[] { Keys.C }, keyboard.KeysOnDown);
-            Assert.Equal(new[] { Keys.A, Keys.B, Keys.C }, keys);
             keyboard.KeyStates[(int)Keys.A].State = LocalInputState.Up;
             keyboard.KeyStates[(int)Keys.B].State = LocalInputState.Up;
             keyboard.KeyStates[(int)Keys.C].State = LocalInputState.Up;
-            Assert.Empty(keyboard.GetKeysOfInterest());
+            keyboard.GetKeysOfInterest();
+            Assert.Empty(keyboard.KeysOnUp);
+            Assert.Empty(keyboard.KeysDown);
             Assert.Empty(keyboard.KeysOnDown);
         }
 

@@ -40,8 +40,6 @@ namespace BaseXNAProject.Client.Enemies
 			moveCoolDown += (int)gameTime.ElapsedGameTime.TotalMilliseconds;
 
 			towardsHero = new Vector2(hero.xLoc + hero.width / 2 - (xLoc + width / 2), hero.yLoc + hero.height / 2 - (yLoc + height / 2));
-			float lengthToHero = towardsHero.Length();
-
 			towardsHero.Normalize();
 			if (moveCoolDown > 500)
 			{

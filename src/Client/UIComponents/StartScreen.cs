@@ -63,7 +63,7 @@ namespace BaseXNAProject.Client.UIComponents
 
         public override bool HandleKeyboard(OurKeyboardState keyboardState)
         {
-            KeysOfInterest keysOfInterest = keyboardState.GetKeysOfInterest();
+            keyboardState.GetKeysOfInterest();
             foreach (Keys k in keyboardState.KeysOnDown)
             {
 

@@ -202,7 +202,7 @@ namespace BaseXNAProject.Client.UIComponents.Input
         /// Clears all three lists before scanning, so keys reported last frame do not linger; a key
         /// in none of the three listed states is left out entirely.
         /// </summary>
-        public KeysOfInterest GetKeysOfInterest()
+        public void GetKeysOfInterest()
         {
             KeysOnUp.Clear();
             KeysDown.Clear();
@@ -228,11 +228,6 @@ namespace BaseXNAProject.Client.UIComponents.Input
 
 
             }
-            KeysOfInterest keysOfInterest = new KeysOfInterest();
-            keysOfInterest.AddRange(KeysOnUp);
-            keysOfInterest.AddRange(KeysDown);
-            keysOfInterest.AddRange(KeysOnDown);
-            return keysOfInterest;
         }
 
 

@@ -76,7 +76,7 @@ namespace BaseXNAProject.Client.UIComponents.UIPieces
 
     public override bool HandleKeyboard(Input.OurKeyboardState keyboardState)
     {
-      List<Keys> keysOfInterest = keyboardState.GetKeysOfInterest();
+      keyboardState.GetKeysOfInterest();
 
       foreach (Keys key in keyboardState.KeysOnDown)
       {

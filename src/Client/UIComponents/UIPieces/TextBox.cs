@@ -51,7 +51,7 @@ namespace BaseXNAProject.Client.UIComponents.UIPieces
         /// </summary>
         public override bool HandleKeyboard(OurKeyboardState keyboardState)
         {
-            KeysOfInterest keysOfInterest = keyboardState.GetKeysOfInterest();
+            keyboardState.GetKeysOfInterest();
             foreach (Microsoft .Xna.Framework .Input .Keys k in keyboardState.KeysOnDown)
             {
                 // Keys after Enter in the same frame are dropped, because the method returns at
