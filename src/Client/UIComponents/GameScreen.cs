@@ -410,8 +410,8 @@ namespace BaseXNAProject.Client.UIComponents
                 move.Normalize();
                 move *= 7;
 
-                hero.yLoc = (float)Math.Min(height - hero.height, Math.Max(0, hero.yLoc + move.Y));
-                hero.xLoc = (float)Math.Min(length - hero.width, Math.Max(0, hero.xLoc + move.X));
+                hero.yLoc = Math.Min(height - hero.height, Math.Max(0, hero.yLoc + move.Y));
+                hero.xLoc = Math.Min(length - hero.width, Math.Max(0, hero.xLoc + move.X));
             }
 
             // Returning false unlike the other handlers is kept as is. Callers may use the return
@@ -468,8 +468,8 @@ namespace BaseXNAProject.Client.UIComponents
             Vector2 move = new Vector2(controllers[activeController].LeftThumbStick.X, -controllers[activeController].LeftThumbStick.Y);
             move *= 7;
 
-            hero.yLoc = (float)Math.Min(height - hero.height, Math.Max(0, hero.yLoc + move.Y));
-            hero.xLoc = (float)Math.Min(length - hero.width, Math.Max(0, hero.xLoc + move.X));
+            hero.yLoc = Math.Min(height - hero.height, Math.Max(0, hero.yLoc + move.Y));
+            hero.xLoc = Math.Min(length - hero.width, Math.Max(0, hero.xLoc + move.X));
 
             // Pause triggers on button release, which keeps the same press from also reaching the
             // pause screen.
@@ -603,7 +603,7 @@ namespace BaseXNAProject.Client.UIComponents
                             effects = SpriteEffects.None;
                         }
                         spriteBatch.Draw(bowman, new Rectangle((int)(Enemies[i].xLoc - Enemies[i].xDrawOffset), (int)(Enemies[i].yLoc - Enemies[i].yDrawOffset), 200, 200), new Rectangle(0, 0, 200, 200), Color.White, 0, new Vector2(0, 0), effects, 0);
-                        spriteBatch.Draw(enemybow, new Rectangle((int)(Enemies[i].xLoc + Enemies[i].width/2), (int)(Enemies[i].yLoc + Enemies[i].height/2), 200, 200), new Rectangle(0, 0, 200, 200), Color.White, (float)((Shooter)Enemies[i]).atan, new Vector2(100, 100), 0, 0);
+                        spriteBatch.Draw(enemybow, new Rectangle((int)(Enemies[i].xLoc + Enemies[i].width/2), (int)(Enemies[i].yLoc + Enemies[i].height/2), 200, 200), new Rectangle(0, 0, 200, 200), Color.White, ((Shooter)Enemies[i]).atan, new Vector2(100, 100), 0, 0);
                         break;
                     case EnemyType.spearman:
                         var spriteeffects = SpriteEffects.FlipHorizontally;

@@ -164,7 +164,7 @@ namespace BaseXNAProject.Client.UIComponents.UIPieces
       selection = -1;
       if (selectionHold == -1)
         return -1;
-      return (int)currentMenuChoices[selectionHold];
+      return currentMenuChoices[selectionHold];
     }
 
     public override bool HandleControllers(Input.OurControllerState[] controllers, GameTime gameTime)

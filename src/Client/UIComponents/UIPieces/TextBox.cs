@@ -97,13 +97,13 @@ namespace BaseXNAProject.Client.UIComponents.UIPieces
                 spriteBatch.DrawString(font, textString, new Vector2(xLoc, yLoc), Color.White);
                 // The one-pixel border texture is stretched by scale into the four sides: top and
                 // bottom lines length long, left and right lines height tall.
-                spriteBatch.Draw(border, new Vector2(xLoc, yLoc), (Rectangle?)null, Color.White, 0,
+                spriteBatch.Draw(border, new Vector2(xLoc, yLoc), null, Color.White, 0,
                     new Vector2(0, 0), new Vector2(length, 1), SpriteEffects.None, 0);
-                spriteBatch.Draw(border, new Vector2(xLoc, yLoc + height), (Rectangle?)null, Color.White, 0,
+                spriteBatch.Draw(border, new Vector2(xLoc, yLoc + height), null, Color.White, 0,
                         new Vector2(0, 0), new Vector2(length, 1), SpriteEffects.None, 0);
-                 spriteBatch.Draw(border, new Vector2(xLoc, yLoc), (Rectangle?)null, Color.White, 0,
+                 spriteBatch.Draw(border, new Vector2(xLoc, yLoc), null, Color.White, 0,
                         new Vector2(0, 0), new Vector2(1, height), SpriteEffects.None, 0);
-                spriteBatch.Draw(border, new Vector2(xLoc + length, yLoc), (Rectangle?)null, Color.White, 0,
+                spriteBatch.Draw(border, new Vector2(xLoc + length, yLoc), null, Color.White, 0,
                         new Vector2(0, 0), new Vector2(1, height), SpriteEffects.None, 0);
                 if (label != "")
                 {
