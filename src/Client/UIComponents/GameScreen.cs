@@ -704,16 +704,16 @@ namespace BaseXNAProject.Client.UIComponents
                 // The preview steps a copy of the launch vector with gravity added to Y each step,
                 // and draws 50 dots along the path. It mirrors the aim but does not call Grenade's
                 // own motion code.
-                float xMovementmove = controllerAiming.X * 3;
-                float yMovementmove = -controllerAiming.Y * 2;
+                float xVelocity = controllerAiming.X * 3;
+                float yVelocity = -controllerAiming.Y * 2;
                 float x = hero.xLoc + hero.width / 2;
                 float y = hero.yLoc + hero.height / 2;
                 for (int i = 0; i < 50; i++)
                 {
                     spriteBatch.Draw(dot, new Rectangle((int)x, (int)y, 3, 3), Color.Black);
-                    x = (int)(x + .5 * xMovementmove * 15);
-                    y = (int)(y + .5 * yMovementmove * 15);
-                    yMovementmove += 0.05f;
+                    x = (int)(x + .5 * xVelocity * 15);
+                    y = (int)(y + .5 * yVelocity * 15);
+                    yVelocity += 0.05f;
                 }
             }
             double temprotation;
@@ -1537,18 +1537,18 @@ namespace BaseXNAProject.Client.UIComponents
         {
             float thatLeft, thatRight, thatTop, thatBottom;
 
-            float heroCenterX = grenade.xLoc + grenade.width / 2;
-            float heroCenterY = grenade.yLoc + grenade.height / 2;
+            float grenadeCenterX = grenade.xLoc + grenade.width / 2;
+            float grenadeCenterY = grenade.yLoc + grenade.height / 2;
 
             thatLeft = that.xLoc;
             thatRight = that.xLoc + that.width;
             thatTop = that.yLoc;
             thatBottom = that.yLoc + that.height;
 
-            float DistanceSquared1 = (heroCenterX - thatLeft) * (heroCenterX - thatLeft) + (heroCenterY - thatTop) * (heroCenterY - thatTop);
-            float DistanceSquared2 = (heroCenterX - thatRight) * (heroCenterX - thatRight) + (heroCenterY - thatTop) * (heroCenterY - thatTop);
-            float DistanceSquared3 = (heroCenterX - thatLeft) * (heroCenterX - thatLeft) + (heroCenterY - thatBottom) * (heroCenterY - thatBottom);
-            float DistanceSquared4 = (heroCenterX - thatRight) * (heroCenterX - thatRight) + (heroCenterY - thatBottom) * (heroCenterY - thatBottom);
+            float DistanceSquared1 = (grenadeCenterX - thatLeft) * (grenadeCenterX - thatLeft) + (grenadeCenterY - thatTop) * (grenadeCenterY - thatTop);
+            float DistanceSquared2 = (grenadeCenterX - thatRight) * (grenadeCenterX - thatRight) + (grenadeCenterY - thatTop) * (grenadeCenterY - thatTop);
+            float DistanceSquared3 = (grenadeCenterX - thatLeft) * (grenadeCenterX - thatLeft) + (grenadeCenterY - thatBottom) * (grenadeCenterY - thatBottom);
+            float DistanceSquared4 = (grenadeCenterX - thatRight) * (grenadeCenterX - thatRight) + (grenadeCenterY - thatBottom) * (grenadeCenterY - thatBottom);
 
             return (DistanceSquared1 < 22500 || DistanceSquared2 < 22500 || DistanceSquared3 < 22500 || DistanceSquared4 < 22500);
         }
@@ -1557,18 +1557,18 @@ namespace BaseXNAProject.Client.UIComponents
         {
             float thatLeft, thatRight, thatTop, thatBottom;
 
-            float heroCenterX = grenade.xLoc + grenade.width / 2;
-            float heroCenterY = grenade.yLoc + grenade.height / 2;
+            float grenadeCenterX = grenade.xLoc + grenade.width / 2;
+            float grenadeCenterY = grenade.yLoc + grenade.height / 2;
             //Get Information on the object that called IntersectsMethod
             thatLeft = that.xLoc;
             thatRight = that.xLoc + that.width;
             thatTop = that.yLoc;
             thatBottom = that.yLoc + that.height;
 
-            float DistanceSquared1 = (heroCenterX - thatLeft) * (heroCenterX - thatLeft) + (heroCenterY - thatTop) * (heroCenterY - thatTop);
-            float DistanceSquared2 = (heroCenterX - thatRight) * (heroCenterX - thatRight) + (heroCenterY - thatTop) * (heroCenterY - thatTop);
-            float DistanceSquared3 = (heroCenterX - thatLeft) * (heroCenterX - thatLeft) + (heroCenterY - thatBottom) * (heroCenterY - thatBottom);
-            float DistanceSquared4 = (heroCenterX - thatRight) * (heroCenterX - thatRight) + (heroCenterY - thatBottom) * (heroCenterY - thatBottom);
+            float DistanceSquared1 = (grenadeCenterX - thatLeft) * (grenadeCenterX - thatLeft) + (grenadeCenterY - thatTop) * (grenadeCenterY - thatTop);
+            float DistanceSquared2 = (grenadeCenterX - thatRight) * (grenadeCenterX - thatRight) + (grenadeCenterY - thatTop) * (grenadeCenterY - thatTop);
+            float DistanceSquared3 = (grenadeCenterX - thatLeft) * (grenadeCenterX - thatLeft) + (grenadeCenterY - thatBottom) * (grenadeCenterY - thatBottom);
+            float DistanceSquared4 = (grenadeCenterX - thatRight) * (grenadeCenterX - thatRight) + (grenadeCenterY - thatBottom) * (grenadeCenterY - thatBottom);
 
             return (DistanceSquared1 < 22500 || DistanceSquared2 < 22500 || DistanceSquared3 < 22500 || DistanceSquared4 < 22500);
         }
@@ -1599,11 +1599,11 @@ namespace BaseXNAProject.Client.UIComponents
                 thisTop >= thatBottom || thisBottom <= thatTop);
         }
 
-        private void DamageCharacter(int p)
+        private void DamageCharacter(int damage)
         {
             // Health is clamped at zero so the game-over check and the heart loop in Draw never
             // see a negative value.
-            hero.hp = Math.Max(0, hero.hp - p);
+            hero.hp = Math.Max(0, hero.hp - damage);
             hero.hurt = 500;
         }
 

@@ -176,35 +176,17 @@ namespace BaseXNAProject.Client.UIComponents.UIPieces
         selection = currentlySelected;
       }
 
-      // Stick Y above 0.75 moves the cursor up a row and below -0.75 moves it down, opposite to
-      // what the names bottom and top suggest.
-      bool bottom = controllers[controller].LeftThumbStick.Y > .75;
-      bool top = controllers[controller].LeftThumbStick.Y < -.75;
+      // Stick Y above 0.75 moves the cursor up a row and below -0.75 moves it down.
+      bool stickUp = controllers[controller].LeftThumbStick.Y > .75;
+      bool stickDown = controllers[controller].LeftThumbStick.Y < -.75;
 
-      if (bottom)
+      if (stickUp)
       {
         // While the stick is held, the cursor moves again once more than 400 ms has built up,
         // giving auto-repeat.
-        if (_downTimer[controller] > 400)
-        {
-          currentlySelected = System.Math.Max(0, currentlySelected - 1);
-          _downTimer[controller] = 0;
-        }
-        else
-          _downTimer[controller] += (int)gameTime.ElapsedGameTime.TotalMilliseconds;
-      }
-      else
-      {
-        // Letting go resets the timer to 501, above the threshold, so the next push acts
-        // immediately.
-        _downTimer[controller] = 501;
-      }
-
-      if (top)
-      {
         if (_upTimer[controller] > 400)
         {
-          currentlySelected = System.Math.Min(numberOfChoices - 1, currentlySelected + 1);
+          currentlySelected = System.Math.Max(0, currentlySelected - 1);
           _upTimer[controller] = 0;
         }
         else
@@ -212,7 +194,24 @@ namespace BaseXNAProject.Client.UIComponents.UIPieces
       }
       else
       {
+        // Letting go resets the timer to 501, above the threshold, so the next push acts
+        // immediately.
         _upTimer[controller] = 501;
+      }
+
+      if (stickDown)
+      {
+        if (_downTimer[controller] > 400)
+        {
+          currentlySelected = System.Math.Min(numberOfChoices - 1, currentlySelected + 1);
+          _downTimer[controller] = 0;
+        }
+        else
+          _downTimer[controller] += (int)gameTime.ElapsedGameTime.TotalMilliseconds;
+      }
+      else
+      {
+        _downTimer[controller] = 501;
       }
 
       return true;

@@ -52,7 +52,7 @@ namespace BaseXNAProject.Client.UIComponents.UIPieces
         public override bool HandleKeyboard(OurKeyboardState keyboardState)
         {
             keyboardState.GetKeysOfInterest();
-            foreach (Microsoft .Xna.Framework .Input .Keys k in keyboardState.KeysOnDown)
+            foreach (Keys k in keyboardState.KeysOnDown)
             {
                 // Keys after Enter in the same frame are dropped, because the method returns at
                 // once.
